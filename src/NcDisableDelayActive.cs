@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[AddComponentMenu("NGUI/NcEffectAction/NcDisableDelayActive")]
+public class NcDisableDelayActive : MonoBehaviour
+{
+}

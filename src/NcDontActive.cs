@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[AddComponentMenu("NGUIParticleFX/NcEffectAction/NcDontActive")]
+
+public class NcDontActive : NcEffectBehaviour
+{
+    void Awake()
+    {
+        Destroy( gameObject );
+    }
+    
+    void OnEnable()
+    {
+    }
+}
