@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarControl : MonoBehaviour
+{
+    public GameObject _sheild;
+}
