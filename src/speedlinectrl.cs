@@ -6,7 +6,7 @@ public class speedlinectrl : MonoBehaviour
     public enum mytype { singer, global }
     public mytype m_type;
     public Material mat;
-    float _TT = 0f;
+    float _inputTime = 0f;
     void Start()
     {
         if (m_type == mytype.singer)
@@ -23,11 +23,11 @@ public class speedlinectrl : MonoBehaviour
 		// the timer, so the three-second wait starts over.
 		if (Input.GetAxis("Vertical")>0||Input.touchCount>0)
 		{
-			_TT += Time.deltaTime;
+			_inputTime += Time.deltaTime;
 		}
 		else
 		{
-			_TT = 0f;
+			_inputTime = 0f;
 		}
 
         switch (m_type)
@@ -36,11 +36,11 @@ public class speedlinectrl : MonoBehaviour
                 if (GameState.m_currentState == GameState._currentState.GameStart)
                 {
                     // The effect only appears after more than three seconds of steady input.
-                    if (_TT > 3f)
+                    if (_inputTime > 3f)
                     {
                         // The values are written one second later and use the timer value at that
                         // moment.
-                        StartCoroutine(CCC());
+                        StartCoroutine(ShowLinesLater());
                     }
                     else
                     {
@@ -57,11 +57,11 @@ public class speedlinectrl : MonoBehaviour
             case mytype.global:
                 if (GameState.m_currentState == GameState._currentState.GameStart)
                 {
-                    if (_TT > 3f)
+                    if (_inputTime > 3f)
                     {
                         // Lerp clamps t to 0..1, so alpha rises from 0 to 2 over the fourth
                         // second. For example, at 3.5 s it is 1.0.
-                        Shader.SetGlobalFloat("_GlobalAlpha", Mathf.Lerp(0f, 2f, _TT - 3f));
+                        Shader.SetGlobalFloat("_GlobalAlpha", Mathf.Lerp(0f, 2f, _inputTime - 3f));
                     }
                     else
                     {
@@ -81,10 +81,10 @@ public class speedlinectrl : MonoBehaviour
     /// Waits one second, then sets a random offset in -10..9 (the integer range excludes 10) and
     /// the ramped alpha.
     /// </summary>
-    IEnumerator CCC()
+    IEnumerator ShowLinesLater()
     {
         yield return new WaitForSeconds(1f);
         mat.SetFloat("_randomValue", Random.Range(-10, 10));
-        mat.SetFloat("_alpha", Mathf.Lerp(0f, 2f, _TT - 3f));
+        mat.SetFloat("_alpha", Mathf.Lerp(0f, 2f, _inputTime - 3f));
     }
 }
