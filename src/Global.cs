@@ -42,18 +42,18 @@ public class Global : MonoBehaviour
         }
     }
 
-    public void ReceivePaySucessInformation(string wupin)
+    public void ReceivePaySucessInformation(string item)
     {
-        strReceivePayInformation = wupin;
+        strReceivePayInformation = item;
         isResurrecting = true;
         isReturn = true;
         isBuySucessOrFail = true;
         AddCoins();
 
     }
-    public void ReceivePayFailInformation(string wupin)
+    public void ReceivePayFailInformation(string item)
     {
-        strReceivePayInformation = wupin;
+        strReceivePayInformation = item;
         isResurrecting = false;
         isReturn = true;
         isBuySucessOrFail = false;
@@ -121,12 +121,12 @@ public class Global : MonoBehaviour
         }
     }
 
-    private void BuyTenKcoins(int TenKcoins)
+    private void BuyTenKcoins(int coins)
     {
         print("BuyTenKcoins");
 
         //1.增加硬币
-        Gameinfo.m_gameinfo.SaveMoney(TenKcoins);
+        Gameinfo.m_gameinfo.SaveMoney(coins);
         //3.刷新金额
         UIEvent.m_UIevent.refreshGoldLabel();
 
